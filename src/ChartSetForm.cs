@@ -1579,6 +1579,7 @@ namespace ChartUserSet
             "2",
             "3",
             "4",
+            "5",
             "6"});
 			this.comboBoxChartAreas.Location = new System.Drawing.Point(70, 64);
 			this.comboBoxChartAreas.Name = "comboBoxChartAreas";
@@ -2027,7 +2028,10 @@ namespace ChartUserSet
             RenewDictionaryTitleToChart(ChartCfgFileDictionary);
 
 
+            DecodeCfgFileToDictionaryFinishFlag = false;
             RenewLineDisplayAreaComboBoxItems(viewX1Chart1.ChartAreaAmountNow);
+            comboBoxAddCurveToAreaNumber.Text = ChartCfgFileDictionary["Line"+(viewX1Chart1.EditLineIndex+1)+"Area"];
+            DecodeCfgFileToDictionaryFinishFlag = true;
 
 			}
 
@@ -2124,6 +2128,8 @@ namespace ChartUserSet
 
 				viewX1Chart1.LineAmountNow =count;
 				RenewLineAmountForEdit(viewX1Chart1.LineAmountNow);
+				viewX1Chart1.EditLineIndex = 0;
+				DisplayDictionaryFirstLineParaToUI(ChartCfgFileDictionary);
 
 				RenewLineParaToChart(ChartCfgFileDictionary);
 

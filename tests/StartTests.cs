@@ -11,7 +11,7 @@ namespace ChartUserSet.Tests
 			Open();
 			Assert.False(Get<Button>("btnSaveChartCfgFile").Enabled);
 			Assert.False(Get<GroupBox>("groupBoxEditCurve1").Enabled);
-			Assert.Equal(0, Get<ComboBox>("comboBoxChartCfgFilelist").Items.Count);
+			Assert.Empty(Get<ComboBox>("comboBoxChartCfgFilelist").Items);
 
 			Open("alpha");
 			Assert.Equal("alpha", Get<ComboBox>("comboBoxChartCfgFilelist").Text);
