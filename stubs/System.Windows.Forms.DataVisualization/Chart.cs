@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
 
@@ -197,10 +198,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			if (plot.Width <= 0 || plot.Height <= 0) return;
 			graphics.DrawRectangle(Pens.Gray, plot);
 			graphics.DrawString(area.AxisX.Title, Font, Brushes.Black, plot.X + (plot.Width - graphics.MeasureString(area.AxisX.Title, Font).Width) / 2, plot.Bottom + 2);
-			using (StringFormat vertical = new StringFormat(StringFormatFlags.DirectionVertical))
-			{
-				graphics.DrawString(area.AxisY.Title, Font, Brushes.Black, bounds.X + 2, plot.Y, vertical);
-			}
+			GraphicsState state = graphics.Save();
+			graphics.TranslateTransform(bounds.X + 2, plot.Y + (plot.Height + graphics.MeasureString(area.AxisY.Title, Font).Width) / 2);
+			graphics.RotateTransform(-90);
+			graphics.DrawString(area.AxisY.Title, Font, Brushes.Black, 0, 0);
+			graphics.Restore(state);
 
 			// A series whose X values are all 0 is drawn against its point indexes.
 			List<Series> shown = Series.Where(s => s.ChartArea == area.Name && s.Points.Count > 0).ToList();
