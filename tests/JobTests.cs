@@ -104,21 +104,12 @@ namespace ChartUserSet.Tests
 		public void AreaCountRebuildsAreasAndPickers()
 		{
 			Open("alpha");
-			Get<ComboBox>("comboBoxChartAreas").Text = "3";
-			Assert.Equal(new[] { "test1", "test2", "test3" }, ViewChart.Titles.Select(t => t.Text));
-			Assert.Equal(3, ViewChart.ChartAreas.Count);
-			Assert.Equal(new[] { "1", "2", "3" }, ItemsOf("comboBoxAreaIndex"));
-			Assert.Equal(new[] { "1", "2", "3" }, ItemsOf("comboBoxAddCurveToAreaNumber"));
-			Assert.Contains("{AreaAmount,3}", SaveAndRead());
-		}
-
-		[Fact]
-		public void AreaCountFiveCanBePicked()
-		{
-			Open("alpha");
 			Get<ComboBox>("comboBoxChartAreas").Text = "5";
+			Assert.Equal(new[] { "test1", "test2", "test3", "test4", "test5" }, ViewChart.Titles.Select(t => t.Text));
 			Assert.Equal(5, ViewChart.ChartAreas.Count);
-			Assert.Equal("test5", ViewChart.Titles[4].Text);
+			Assert.Equal(new[] { "1", "2", "3", "4", "5" }, ItemsOf("comboBoxAreaIndex"));
+			Assert.Equal(new[] { "1", "2", "3", "4", "5" }, ItemsOf("comboBoxAddCurveToAreaNumber"));
+			Assert.Contains("{AreaAmount,5}", SaveAndRead());
 		}
 
 		[Fact]
