@@ -206,7 +206,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 			// A series whose X values are all 0 is drawn against its point indexes.
 			List<Series> shown = Series.Where(s => s.ChartArea == area.Name && s.Points.Count > 0).ToList();
-			List<PointF[]> curves = shown.Select(s => s.Points.Select((p, i) => new PointF(s.Points.All(q => q.XValue == 0) ? i : (float)p.XValue, (float)p.YValues[0])).ToArray()).ToList();
+			List<PointF[]> curves = shown.Select(s =>
+			{
+				bool indexed = s.Points.All(q => q.XValue == 0);
+				return s.Points.Select((p, i) => new PointF(indexed ? i : (float)p.XValue, (float)p.YValues[0])).ToArray();
+			}).ToList();
 			if (curves.Count == 0) return;
 			float minX = curves.Min(c => c.Min(p => p.X)), maxX = curves.Max(c => c.Max(p => p.X));
 			float minY = Math.Min(0, curves.Min(c => c.Min(p => p.Y))), maxY = curves.Max(c => c.Max(p => p.Y));
