@@ -1872,10 +1872,14 @@ namespace ChartUserSet
                 // the checkbox states set here.
                 DecodeDictionaryToUI(ChartCfgFileDictionary);/*对于功能配置项的配置*/
                 DecodeDictionaryToViewX1Chart(ChartCfgFileDictionary);/*对于载入配置文件后，根据保存的参数重建曲线参数*/
+		   	// A file that was not decoded leaves the flag cleared and its Line1 keys unread.
+		   	if ((CfgName == "Chart_configure") && (CfgVersion == 1.0))
+		   	{
 		  		DecodeCfgFileToDictionaryFinishFlag = true;
 		   	// This runs after the flag is set, so the name and area handlers react to these
 		   	// assignments.
 		   	DisplayDictionaryFirstLineParaToUI(ChartCfgFileDictionary);
+		   	}
 		  	}
 		   }
 		}
@@ -2030,7 +2034,7 @@ namespace ChartUserSet
 
             DecodeCfgFileToDictionaryFinishFlag = false;
             RenewLineDisplayAreaComboBoxItems(viewX1Chart1.ChartAreaAmountNow);
-            comboBoxAddCurveToAreaNumber.Text = ChartCfgFileDictionary["Line"+(viewX1Chart1.EditLineIndex+1)+"Area"];
+            comboBoxAddCurveToAreaNumber.Text = Math.Min(Convert.ToUInt16(ChartCfgFileDictionary["Line"+(viewX1Chart1.EditLineIndex+1)+"Area"]), index).ToString();
             DecodeCfgFileToDictionaryFinishFlag = true;
 
 			}
@@ -2119,6 +2123,7 @@ namespace ChartUserSet
 				// Cleared while rebuilding, so that the line picker's SelectedIndex change raised
 				// by RenewLineAmountForEdit does not save the edit fields over the new line list.
 				DecodeCfgFileToDictionaryFinishFlag = false;
+				SaveCurrentUIDataToDictionary();
 
 				ChartCfgFileDictionary["LineAmount"] = comboBoxTotalSeriesAmount.Text;
 

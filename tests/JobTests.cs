@@ -74,6 +74,11 @@ namespace ChartUserSet.Tests
 			Assert.Equal(new[] { "test1", "test2" }, ViewChart.Series.Select(s => s.Name));
 			Assert.Equal("ChartArea3", ViewChart.Series[1].ChartArea);
 			Assert.Equal(SeriesChartType.Column, ViewChart.Series[1].ChartType);
+
+			File.WriteAllText(ConfigFile("gamma"), "{Configure,Chart_configure}\r\n{Version,1.0}\r\n");
+			Click("BtnRenewChartCfgFileList");
+			Get<ComboBox>("comboBoxChartCfgFilelist").SelectedIndex = 2;
+			Assert.Equal(1, ViewChart.ChartAreas.Count);
 		}
 
 		[Fact]
@@ -124,6 +129,9 @@ namespace ChartUserSet.Tests
 			Assert.Equal("3", Get<ComboBox>("comboBoxAddCurveToAreaNumber").Text);
 			Assert.Equal("ChartArea3", ViewChart.Series[1].ChartArea);
 			Assert.Contains("{Line2Area,3}", SaveAndRead());
+			Get<ComboBox>("comboBoxChartAreas").Text = "2";
+			Assert.Equal("2", Get<ComboBox>("comboBoxAddCurveToAreaNumber").Text);
+			Assert.Contains("{Line2Area,2}", SaveAndRead());
 		}
 
 		[Fact]
@@ -172,6 +180,7 @@ namespace ChartUserSet.Tests
 			Assert.Contains("{Line1Name,test1}", lines);
 			Assert.Contains("{Line1ValueMax,5}", lines);
 			Assert.Contains("{Line3Name,test3}", lines);
+			Assert.Contains("{Line3ValueMax,7}", lines);
 		}
 
 		[Fact]
